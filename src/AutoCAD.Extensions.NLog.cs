@@ -16,13 +16,13 @@ namespace AutoCAD.Extensions.NLog
         /// Resolved on every write, so messages go to whichever drawing is active at that moment
         /// rather than the one active when the target was created.
         /// </summary>
-        private static Autodesk.AutoCAD.EditorInput.Editor CurrentEditor => Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.CurrentDocument.Editor;
+        private static Autodesk.AutoCAD.EditorInput.Editor? CurrentEditor => Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.CurrentDocument?.Editor;
 
         /// <summary>
         /// Writes logging event to the log target.
         /// </summary>
         /// <param name="logEvent">Logging event to be written out.</param>
-        protected override void Write(LogEventInfo logEvent) => CurrentEditor.WriteMessage("\n" + Layout.Render(logEvent));
+        protected override void Write(LogEventInfo logEvent) => CurrentEditor?.WriteMessage("\n" + Layout.Render(logEvent));
     }
 
     /// <summary>
@@ -42,7 +42,7 @@ namespace AutoCAD.Extensions.NLog
             var path = Path.Combine(Path.GetDirectoryName(addinType.Assembly.Location)!, "nlog.config");
             if (!File.Exists(path))
             {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.CurrentDocument.Editor.WriteMessage($"\nWarning: Could not find nlog.config for {addinType.Assembly.GetName().Name} at {path}");
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.CurrentDocument?.Editor.WriteMessage($"\nWarning: Could not find nlog.config for {addinType.Assembly.GetName().Name} at {path}");
                 // Callers must handle null; no fallback configuration is loaded.
                 return null;
             }

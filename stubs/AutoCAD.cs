@@ -3,12 +3,8 @@ using System.IO;
 
 namespace Autodesk.AutoCAD.EditorInput
 {
-    public class Editor
+    public class Editor(TextWriter commandLine)
     {
-        private readonly TextWriter commandLine;
-
-        public Editor(TextWriter commandLine) => this.commandLine = commandLine;
-
         public void WriteMessage(string message) => commandLine.Write(message);
     }
 }
@@ -24,7 +20,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
 
     public class DocumentCollection
     {
-        public Document CurrentDocument { get; set; } = new Document(System.Console.Out);
+        public Document? CurrentDocument { get; set; } = new Document(System.Console.Out);
     }
 }
 

@@ -28,6 +28,8 @@ namespace AutoCAD.Extensions.NLog.Tests
             Application.DocumentManager.CurrentDocument = new Document(drawing);
             Assert.Null(typeof(object).CreateLogFactory());
             Assert.StartsWith("\nWarning: Could not find nlog.config for System.Private.CoreLib at /", drawing.ToString());
+            Application.DocumentManager.CurrentDocument = null;
+            Assert.Null(typeof(object).CreateLogFactory());
         }
     }
 }
